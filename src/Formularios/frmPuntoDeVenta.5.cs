@@ -11,9 +11,7 @@ using SelbeFen.Modulos;
 using SelbeFen.Clases;
 using SelbeFen.Formularios;
 using CrystalDecisions.CrystalReports.Engine;
-using CrystalDecisions.Windows.Forms;
 
-using SelbeFen.listas;
 
 namespace SelbeFen.Formularios
 {

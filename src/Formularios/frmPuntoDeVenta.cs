@@ -17,7 +17,6 @@ using System.Security.Cryptography;
 using System.Net.Mail;
 using Microsoft.VisualBasic;
 
-using SelbeFen.Impresiones;
 
 namespace SelbeFen.Formularios
 {

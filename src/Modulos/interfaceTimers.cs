@@ -1,0 +1,7 @@
+namespace SelbeFen.Modulos
+{
+    public interface interfaceTimers
+    {
+        void cambiaEstatusTimer(bool activado);
+    }
+}

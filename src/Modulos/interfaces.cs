@@ -1,0 +1,7 @@
+namespace SelbeFen.Modulos
+{
+    public interface interfaces
+    {
+        void cambiarTextoEncabezado(string texto);
+    }
+}
