@@ -68,7 +68,7 @@ namespace SelbeFen.Clases
                     this.idMunicipio = int.Parse(query.Resultado.Rows[0]["idMunicipio"].ToString());
                     this.idColonia = int.Parse(query.Resultado.Rows[0]["idColonia"].ToString());
                     this.idColonia = int.Parse(query.Resultado.Rows[0]["idColonia"].ToString());
-                    this.idCp = int.Parse(query.Resultado.Rows[0]["estatus"].ToString());
+                    this.idCp = int.Parse(query.Resultado.Rows[0]["idCp"].ToString());
                     this.estatus = int.Parse(query.Resultado.Rows[0]["estatus"].ToString());
                     this.alerta = query.Resultado.Rows[0]["alerta"].ToString();
                     this.entreCalles = query.Resultado.Rows[0]["entrecalles"].ToString();

@@ -419,7 +419,7 @@ namespace SelbeFen.Formularios
                 // The sucursal setting must parse as an integer; it is also compared as text to
                 // pick the ticket printer.
                 oVenta.idSucursal = int.Parse(ConfigurationManager.AppSettings["sucursal"].ToString());
-                oVenta.descuento = double.Parse(txtDescuento.Text);
+                double.TryParse(txtDescuento.Text, out oVenta.descuento);
                 oVenta.idTipoPago = 1;
                 oVenta.nombreUsuario = txtAtiende.Text.Trim();
                 // Start and end are the same day, so the ticket number is requested for the chosen
@@ -689,7 +689,7 @@ namespace SelbeFen.Formularios
             // Any earlier 987654 row is removed first, so a sale keeps at most one such row.
             // Totals are recalculated right away, so a percentage below is taken from the total
             // without the old discount.
-            foreach (DataGridViewRow fila in productos.Rows)
+            foreach (DataGridViewRow fila in productos.Rows.Cast<DataGridViewRow>().ToList())
             {
                 if (fila.Cells[0].Value.ToString() == "987654")
                 {

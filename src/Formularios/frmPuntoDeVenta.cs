@@ -92,7 +92,7 @@ namespace SelbeFen.Formularios
 
         int estatusEnvio = 0;
 
-        VB6.Printer impresoraTmp = null; //Impresora para tickets
+        Printer impresoraTmp = null; //Impresora para tickets
         Venta oVenta = new Venta();
         double totalVenta = 0; //variable que almacenara el total de la venta
         Productos oProductos = new Productos();
@@ -308,7 +308,7 @@ namespace SelbeFen.Formularios
             txtCodigo.Text = codigoBarra;
             txtCodigo.Focus();
 
-            SendKeys.Send("{ENTER}");
+            txtCodigo_KeyDown(txtCodigo, new KeyEventArgs(Keys.Return));
             
         }
 

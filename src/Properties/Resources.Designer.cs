@@ -396,5 +396,12 @@ namespace SelbeFen.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+        
+        internal static System.Drawing.Bitmap lormeZo2 {
+            get {
+                object obj = ResourceManager.GetObject("lormeZo2", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
     }
 }
