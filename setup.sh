@@ -34,6 +34,9 @@ CREATE USER IF NOT EXISTS selbefen@localhost IDENTIFIED BY 'selbefen';
 GRANT ALL ON selbefen.* TO selbefen@localhost;
 GRANT ALL ON selbefen_central.* TO selbefen@localhost;
 SQL
-shopt -s nullglob
-for f in db/*.sql; do mariadb -uroot selbefen < "$f"; done
-for f in stubs/central/*.sql; do mariadb -uroot selbefen_central < "$f"; done
+# The databases are loaded when new, or anew with --recargar (the tests start from the seed).
+if [ "$1" = "--recargar" ] || [ -z "$(mariadb -uroot -N -e 'show tables' selbefen)" ]; then
+    shopt -s nullglob
+    for f in db/*.sql; do mariadb -uroot selbefen < "$f"; done
+    for f in stubs/central/*.sql; do mariadb -uroot selbefen_central < "$f"; done
+fi

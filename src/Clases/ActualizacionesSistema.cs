@@ -21,6 +21,7 @@ namespace SelbeFen.Clases
         public string vigenciaMensaje = "";
         public TipoAccion tipo;
         public string fecha = "";
+        private bool tomada;
 
         private string[] parametros()
         {
@@ -37,8 +38,16 @@ namespace SelbeFen.Clases
             return 0;
         }
 
-        private int resultadoEjecucion(Query query, int resultado)
+        //Solo la ejecuta quien la toma en la base local: una vez por sucursal aunque dos equipos inicien sesion a la vez
+        private int ejecutar(Query query, string sql)
         {
+            opcion = OpcionActualizacion.EJECUTAR_ACCION_LOCAL;
+            tomada = query.EjecutarAccion("operacionesActualizaciones", parametros()) == 0 && query.Registros > 0 && query.Resultado.Rows[0][0].ToString() == "1";
+            if (!tomada)
+            {
+                return 1;
+            }
+            int resultado = query.EjecutarSelect(sql);
             mensajeEjecucion = (resultado == 0) ? "Ejecutado" : query.Error;
             return resultado;
         }
@@ -50,24 +59,28 @@ namespace SelbeFen.Clases
 
         public int registrarActualizacionesLocal(Query query)
         {
-            int resultado = query.EjecutarAccion("operacionesActualizaciones", parametros());
-            mensajeEjecucion = "Sin ejecutar";
-            return resultado;
+            tomada = false;
+            return query.EjecutarAccion("operacionesActualizaciones", parametros());
         }
 
         public int ejecutarAccionLocal(Query query)
         {
-            return resultadoEjecucion(query, query.EjecutarSelect(accion));
+            return ejecutar(query, accion);
         }
 
         public int ejecutarScriptFtp(Query query, string archivo)
         {
-            return resultadoEjecucion(query, query.EjecutarSelect(File.ReadAllText(Path.Combine(Path.GetTempPath(), archivo))));
+            return ejecutar(query, File.ReadAllText(Path.Combine(Path.GetTempPath(), archivo)));
         }
 
-        //Se registra en la base local y en la central para que no se vuelva a ejecutar en la sucursal
+        //Se registra en la base local y en la central para que no se vuelva a ejecutar en la sucursal;
+        //una accion no tomada (archivo que no se descargo, o ya tomada por otro equipo) no se registra
         public int actualizarEstatusAccion(Query query)
         {
+            if (!tomada)
+            {
+                return 1;
+            }
             int resultado = query.EjecutarAccion("operacionesActualizaciones", parametros());
             using (QueryInternet queryInternet = new QueryInternet())
             {

@@ -101,7 +101,7 @@ namespace SelbeFen.Formularios
             this.Controls.Add(this.btnVisualizar);
             this.Controls.Add(this.btnCerrar);
             this.Name = "frmEnviar";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Envío entre sucursales";
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmEnviar_FormClosed);
             ((System.ComponentModel.ISupportInitialize)(this.dgvLineas)).EndInit();

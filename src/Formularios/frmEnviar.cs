@@ -25,6 +25,7 @@ namespace SelbeFen.Formularios
             btnVisualizar_Click(null, null);
             Globales.estatusVentanaEnvios = Globales.VentanaEnvios.ESTA_ABIERTA;
             ShowDialog();
+            Dispose();
         }
 
         private void btnVisualizar_Click(object sender, EventArgs e)

@@ -50,7 +50,7 @@ namespace SelbeFen.Formularios
             this.Controls.Add(this.lstNotificaciones);
             this.Controls.Add(this.btnCerrar);
             this.Name = "frmNotificaciones";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Notificaciones";
             this.ResumeLayout(false);
         }

@@ -18,6 +18,7 @@ namespace SelbeFen.Formularios
                 lstNotificaciones.Items.Add(new ListViewItem(new string[] { notificacion.fecha, notificacion.mensaje }));
             }
             ShowDialog();
+            Dispose();
         }
 
         private void btnCerrar_Click(object sender, System.EventArgs e)

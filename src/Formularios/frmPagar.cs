@@ -40,6 +40,7 @@ namespace SelbeFen.Formularios
         private void txtRecibido_TextChanged(object sender, EventArgs e)
         {
             double recibido;
+            Globales.ocultarMensaje(lblMensaje);
             txtCambio.Text = double.TryParse(txtRecibido.Text, out recibido) && recibido >= total ? (recibido - total).ToString("N") : "";
         }
 

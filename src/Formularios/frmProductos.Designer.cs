@@ -40,7 +40,6 @@ namespace SelbeFen.Formularios
             this.dgvProductos.AllowUserToAddRows = false;
             this.dgvProductos.AllowUserToDeleteRows = false;
             this.dgvProductos.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-            this.dgvProductos.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.dgvProductos.Location = new System.Drawing.Point(12, 41);
             this.dgvProductos.MultiSelect = false;
             this.dgvProductos.Name = "dgvProductos";
@@ -57,11 +56,11 @@ namespace SelbeFen.Formularios
             this.lblMensaje.Name = "lblMensaje";
             this.lblMensaje.Visible = false;
             this.btnAgregar.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.btnAgregar.Location = new System.Drawing.Point(528, 380);
-            this.btnAgregar.Size = new System.Drawing.Size(100, 28);
+            this.btnAgregar.Location = new System.Drawing.Point(553, 380);
+            this.btnAgregar.Size = new System.Drawing.Size(75, 25);
             this.btnAgregar.Name = "btnAgregar";
             this.btnAgregar.TabIndex = 3;
-            this.btnAgregar.Text = "&Agregar a la venta";
+            this.btnAgregar.Text = "&Agregar";
             this.btnAgregar.Click += new System.EventHandler(this.btnAgregar_Click);
             this.ClientSize = new System.Drawing.Size(640, 420);
             this.Controls.AddRange(new System.Windows.Forms.Control[] { this.label1, this.txtBuscar, this.btnBuscar, this.dgvProductos, this.lblMensaje, this.btnAgregar });

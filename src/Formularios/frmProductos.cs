@@ -28,6 +28,7 @@ namespace SelbeFen.Formularios
                     return;
                 }
                 dgvProductos.DataSource = query.Resultado;
+                dgvProductos.AutoResizeColumns();
                 if (query.Registros == 0)
                 {
                     Globales.establecerMensaje(lblMensaje, "No se encontraron productos.", txtBuscar);
@@ -42,7 +43,7 @@ namespace SelbeFen.Formularios
         {
             if (dgvProductos.CurrentRow == null)
                 return;
-            Opener.establecerCodigoBuscado(dgvProductos.CurrentRow.Cells["codigoInterno"].Value.ToString());
+            Opener.establecerCodigoBuscado(dgvProductos.CurrentRow.Cells[0].Value.ToString());
         }
 
         private void txtBuscar_KeyDown(object sender, KeyEventArgs e)

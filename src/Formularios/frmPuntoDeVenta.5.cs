@@ -588,7 +588,6 @@ namespace SelbeFen.Formularios
             tt.IsBalloon = true;
             // The first call shows the balloon for only 5 ms. The second call shows it at the
             // cursor for 5000 ms, which is 5 seconds.
-            tt.Show(mensaje, this, 5);     
             tt.Show(mensaje, this, new System.Drawing.Point(System.Windows.Forms.Cursor.Position.X, System.Windows.Forms.Cursor.Position.Y), 5000);            
         }
 

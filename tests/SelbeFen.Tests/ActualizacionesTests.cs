@@ -55,6 +55,9 @@ namespace SelbeFen.Tests
             Central("PRUEBA-1", 1, Anexar("s"));
             Central("PRUEBA-2", 0, "PRUEBA-script.sql");
             Central("PRUEBA-3", 2, "", "Aviso de prueba central", "'" + hoy + "'");
+            // Already taken by another terminal of the branch: the central server still lists it, it doesn't run here.
+            Central("PRUEBA-4", 1, Anexar("x"));
+            Sql(new Query(), "insert into accionesSistema(idAccion,accion,estatus,tipo,fecha) values('PRUEBA-4','',2,1,'" + hoy + "')");
 
             frmPuntoDeVenta v = Gui.Iniciar("admin");
 
@@ -71,7 +74,7 @@ namespace SelbeFen.Tests
         }
 
         [Fact]
-        public void AccionQueFallaQuedaRegistradaConSuErrorYNoDetieneLasDemas()
+        public void AccionQueFallaQuedaRegistradaConSuErrorYArchivoNoDescargadoQuedaPendiente()
         {
             Contador();
             Central("PRUEBA-1", 1, "update tablaInexistente set x=1");
@@ -81,7 +84,7 @@ namespace SelbeFen.Tests
             Gui.Iniciar("admin");
 
             Assert.Matches("^1\\|.*tablaInexistente.* / 1\\|.*tablaInexistente", Estado("PRUEBA-1"));
-            Assert.Equal("1|Sin ejecutar / 1|Sin ejecutar", Estado("PRUEBA-2"));
+            Assert.Equal("0| / 0|", Estado("PRUEBA-2"));
             Assert.Equal("s", Cuenta());
         }
 

@@ -24,7 +24,8 @@ namespace SelbeFen.Tests
         void GuardarTicket(string codigo)
         {
             Escanear(codigo);
-            Gui.Ejecutar(() => { C<DataGridView>(v, "productos").EndEdit(); C<TextBox>(v, "txtAtiende").Text = "PEDRO"; });
+            Gui.Invocar(v, "calcularTotales");
+            Gui.Ejecutar(() => C<TextBox>(v, "txtAtiende").Text = "PEDRO");
             Clic(v, "button1_Click");
             Assert.Equal("Impreso", Texto(v, "lblEstatusTicket"));
         }
@@ -124,7 +125,7 @@ namespace SelbeFen.Tests
             Gui.Ejecutar(() => C<TextBox>(f, "txtBuscar").Text = "martillo");
             Gui.Invocar(f, "txtBuscar_KeyDown", null, new KeyEventArgs(Keys.Enter));
             DataGridView g = C<DataGridView>(f, "dgvProductos");
-            Gui.Ejecutar(() => Assert.Equal("MAR016", g.Rows.Cast<DataGridViewRow>().Single().Cells["codigoInterno"].Value));
+            Gui.Ejecutar(() => Assert.Equal("MAR016", g.Rows.Cast<DataGridViewRow>().Single().Cells[0].Value));
             Gui.Invocar(f, "dgvProductos_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0));
             DataGridView venta = C<DataGridView>(v, "productos");
             Gui.Ejecutar(() => Assert.Equal("MAR016", venta.Rows.Cast<DataGridViewRow>().Single().Cells[0].Value));

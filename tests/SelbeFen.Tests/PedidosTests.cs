@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
-using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -25,7 +24,7 @@ namespace SelbeFen.Tests
         static object Valor(string sql)
         {
             Query q = new Query();
-            Assert.Equal(0, q.EjecutarSelect(sql));
+            Assert.True(q.EjecutarSelect(sql) == 0, q.Error);
             return q.Registros > 0 ? q.Resultado.Rows[0][0] : null;
         }
 
@@ -39,7 +38,7 @@ namespace SelbeFen.Tests
         static int Envio(string fecha, int origen, int destino, int estatus, int pagado = 0, int importe = 0, int abono = 0, string fechaPago = null, string chofer = "")
         {
             return Convert.ToInt32(Valor(string.Format("INSERT INTO envios (fecha, descripcion, idUsuarioOrigen, idSucursalOrigen, idSucursalDestino, " +
-                "estatusEnvio, pagado, importe, montoAbono, fechaPago, chofer) VALUES ('{0}', 'Prueba de envio', 1, {1}, {2}, {3}, {4}, {5}, {6}, {7}, '{8}');" +
+                "estatusEnvio, pagado, importe, montoAbono, fechaPago, chofer) VALUES ('{0}', 'Prueba', 1, {1}, {2}, {3}, {4}, {5}, {6}, {7}, '{8}');" +
                 "SELECT LAST_INSERT_ID();", fecha, origen, destino, estatus, pagado, importe, abono, fechaPago == null ? "NULL" : "'" + fechaPago + "'", chofer)));
         }
 
@@ -62,14 +61,14 @@ namespace SelbeFen.Tests
             Gui.Mensajes.Clear();
         }
 
-        // Sets the range, runs the handler and waits for the search; true when the loading image showed meanwhile.
+        // true when the loading image showed during the search
         bool Refrescar(string desde, string hasta, string manejador = null)
         {
             bool cargando = false, listo = false;
             Gui.Ejecutar(() =>
             {
-                C<DateTimePicker>("txtFechaInicial").Value = DateTime.Parse(desde, CultureInfo.InvariantCulture);
-                C<DateTimePicker>("txtFechaFinal").Value = DateTime.Parse(hasta, CultureInfo.InvariantCulture);
+                C<DateTimePicker>("txtFechaInicial").Value = DateTime.Parse(desde);
+                C<DateTimePicker>("txtFechaFinal").Value = DateTime.Parse(hasta);
                 if (manejador == null) C<Button>("btnActualizar").PerformClick();
                 else Gui.Invocar(v, manejador, null, EventArgs.Empty);
                 cargando = C<PictureBox>("imgCargar").Visible;
@@ -170,8 +169,8 @@ namespace SelbeFen.Tests
         public void Notificaciones_CuentaConColorYSeListanAlDarClic()
         {
             Limpiar("2021-04");
-            Valor("INSERT INTO notificaciones (idSucursal, fecha, mensaje) VALUES (1, '2021-04-02 10:00', 'Llego el pedido 7')," +
-                  "(1, '2021-04-30 11:00', 'Pedido 8 cancelado'), (2, '2021-04-03 11:00', 'De otra sucursal')");
+            Valor("INSERT INTO notificaciones (idSucursal, fecha, mensaje) VALUES (1, '2021-04-02 10:00', 'Pedido 7')," +
+                  "(1, '2021-04-30 11:00', 'Pedido 8 cancelado'), (2, '2021-04-03 11:00', 'Otra')");
             Abrir();
             ToolStripStatusLabel etiqueta = C<ToolStripStatusLabel>("lblNotificaciones");
 

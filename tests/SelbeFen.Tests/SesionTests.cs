@@ -130,11 +130,11 @@ namespace SelbeFen.Tests
             Gui.Ejecutar(() =>
             {
                 frmImpresoras imp = v.OwnedForms.OfType<frmImpresoras>().Single();
-                Gui.Campo<ComboBox>(imp, "cmbTicket").SelectedItem = "EPSON_TM-U220";
+                Gui.Campo<ComboBox>(imp, "cmbTicket").SelectedItem = "EPSON_TM-T20II";
                 Gui.Campo<ComboBox>(imp, "cmbPresupuesto").SelectedItem = "Reportes";
                 Gui.Campo<Button>(imp, "btnAceptar").PerformClick();
             });
-            Assert.Equal("EPSON_TM-U220", Globales.listaImpresoras["impresoraTicket"]);
+            Assert.Equal("EPSON_TM-T20II", Globales.listaImpresoras["impresoraTicket"]);
 
             bool pidio = false;
             Gui.Responder<frmAuntenticar>(f => pidio = true);
@@ -158,6 +158,12 @@ namespace SelbeFen.Tests
             Gui.Limpiar();
             Sql("DELETE FROM coloresElementos WHERE idUsuario = 1");
             v = Gui.Iniciar("admin");
+            try { Recolorear(); }
+            finally { Sql("DELETE FROM coloresElementos WHERE idUsuario = 1"); }
+        }
+
+        void Recolorear()
+        {
             Color color = Color.FromArgb(10, 20, 30);
             C<Colores>("oColores").dialogo.Color = color;
             Gui.Responder<Form>(f => f.DialogResult = DialogResult.OK);

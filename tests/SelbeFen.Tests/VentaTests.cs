@@ -51,7 +51,7 @@ namespace SelbeFen.Tests
 
         int Vender(string codigo, string atiende = "PEDRO")
         {
-            if (codigo != null) Escanear(codigo);
+            if (codigo != null) { Escanear(codigo); Cantidad(Filas() - 1, "1"); }
             Gui.Ejecutar(() => C<TextBox>("txtAtiende").Text = atiende);
             Clic("button1_Click");
             return int.Parse(Texto("lblTicket"));
@@ -78,11 +78,11 @@ namespace SelbeFen.Tests
         }
 
         static string Carpeta { get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "PDF"); } }
-        static int Pdfs() { return Directory.Exists(Carpeta) ? Directory.GetFiles(Carpeta, "*.pdf").Length : 0; }
-        static void EsperarPdfs(int cuantos)
+        static int Pdfs(string nombre = "*") { return Directory.Exists(Carpeta) ? Directory.GetFiles(Carpeta, nombre + ".pdf").Length : 0; }
+        static void EsperarPdfs(int cuantos, string nombre = "*")
         {
-            for (int i = 0; i < 60 && Pdfs() < cuantos; i++) Thread.Sleep(500);
-            Assert.True(Pdfs() >= cuantos, "PDF del ticket no llego a " + Carpeta);
+            for (int i = 0; i < 60 && Pdfs(nombre) < cuantos; i++) Thread.Sleep(500);
+            Assert.True(Pdfs(nombre) >= cuantos, "PDF del ticket no llego a " + Carpeta);
         }
 
         [Fact]
@@ -170,10 +170,12 @@ namespace SelbeFen.Tests
         }
 
         [Fact]
-        public void Numero_de_ticket_sigue_por_dia_y_sucursal()
+        public void Numero_de_ticket_sigue_por_dia_y_con_impresora_sin_T20II_sale_en_texto()
         {
             Consulta("delete from tickets where fecha in ('2001-01-01','2001-01-02'); delete from ventas where fechaTicket in ('2001-01-01','2001-01-02')");
             Abrir("admin");
+            Globales.listaImpresoras["impresoraTicket"] = "EPSON_TM-U220";
+            int crudos = Pdfs("tmp*");
             Gui.Ejecutar(() => C<DateTimePicker>("txtFecha").Value = new DateTime(2001, 1, 1));
             Assert.Equal(1, Vender("TOR014"));
             Clic("nuevaVentaToolStripMenuItem_Click");
@@ -181,6 +183,7 @@ namespace SelbeFen.Tests
             Clic("nuevaVentaToolStripMenuItem_Click");
             Gui.Ejecutar(() => C<DateTimePicker>("txtFecha").Value = new DateTime(2001, 1, 2));
             Assert.Equal(1, Vender("TOR014"));
+            EsperarPdfs(crudos + 3, "tmp*");
         }
 
         [Fact]
