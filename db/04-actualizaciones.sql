@@ -14,8 +14,7 @@ CREATE TABLE accionesSistema (
 );
 
 DELIMITER $$
--- opcion 1: saves an action received; 2: takes it to run it (1 = taken here, 0 = already taken: two terminals of the
--- branch logging in at once run it once); 3: records its status; 4: messages still in force
+-- opcion 1: saves an action received; 3: records its status; 4: messages still in force
 CREATE OR REPLACE PROCEDURE operacionesActualizaciones(pOpcion INT, pIdAccion VARCHAR(30), pAccion TEXT, pDescripcion VARCHAR(200),
   pMensaje TEXT, pEstatus INT, pMensajeEjecucion TEXT, pVigenciaMensaje VARCHAR(10), pTipo INT, pFecha VARCHAR(10), pIdSucursal INT)
 BEGIN
@@ -24,9 +23,6 @@ BEGIN
     VALUES (pIdAccion, pAccion, pDescripcion, pMensaje, pEstatus, pMensajeEjecucion, NULLIF(pVigenciaMensaje, ''), pTipo, pFecha)
     ON DUPLICATE KEY UPDATE accion = pAccion, descripcion = pDescripcion, mensaje = pMensaje,
       vigenciaMensaje = NULLIF(pVigenciaMensaje, ''), tipo = pTipo, fecha = pFecha;
-  ELSEIF pOpcion = 2 THEN
-    UPDATE accionesSistema SET estatus = 2 WHERE idAccion = pIdAccion AND estatus = 0;
-    SELECT ROW_COUNT() AS tomada;
   ELSEIF pOpcion = 3 THEN
     UPDATE accionesSistema SET estatus = pEstatus, mensajeEjecucion = pMensajeEjecucion, fechaEjecucion = NOW() WHERE idAccion = pIdAccion;
   ELSEIF pOpcion = 4 THEN

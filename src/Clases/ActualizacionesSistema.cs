@@ -21,7 +21,7 @@ namespace SelbeFen.Clases
         public string vigenciaMensaje = "";
         public TipoAccion tipo;
         public string fecha = "";
-        private bool tomada;
+        private bool ejecutada;
 
         private string[] parametros()
         {
@@ -38,15 +38,9 @@ namespace SelbeFen.Clases
             return 0;
         }
 
-        //Solo la ejecuta quien la toma en la base local: una vez por sucursal aunque dos equipos inicien sesion a la vez
         private int ejecutar(Query query, string sql)
         {
-            opcion = OpcionActualizacion.EJECUTAR_ACCION_LOCAL;
-            tomada = query.EjecutarAccion("operacionesActualizaciones", parametros()) == 0 && query.Registros > 0 && query.Resultado.Rows[0][0].ToString() == "1";
-            if (!tomada)
-            {
-                return 1;
-            }
+            ejecutada = true;
             int resultado = query.EjecutarSelect(sql);
             mensajeEjecucion = (resultado == 0) ? "Ejecutado" : query.Error;
             return resultado;
@@ -59,7 +53,7 @@ namespace SelbeFen.Clases
 
         public int registrarActualizacionesLocal(Query query)
         {
-            tomada = false;
+            ejecutada = false;
             return query.EjecutarAccion("operacionesActualizaciones", parametros());
         }
 
@@ -74,10 +68,10 @@ namespace SelbeFen.Clases
         }
 
         //Se registra en la base local y en la central para que no se vuelva a ejecutar en la sucursal;
-        //una accion no tomada (archivo que no se descargo, o ya tomada por otro equipo) no se registra
+        //una accion que no se ejecuto (archivo que no se descargo) no se registra
         public int actualizarEstatusAccion(Query query)
         {
-            if (!tomada)
+            if (!ejecutada)
             {
                 return 1;
             }

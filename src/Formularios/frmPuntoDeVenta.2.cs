@@ -122,7 +122,7 @@ namespace SelbeFen.Formularios
             if (e.ColumnIndex == 1)
             {
                 txtCodigo.Text = "";
-                txtCodigo.Focus();
+                BeginInvoke(new Action(() => txtCodigo.Focus()));
             }
         }
 
@@ -172,7 +172,7 @@ namespace SelbeFen.Formularios
                     productos.Rows[productos.Rows.Count - 1].Cells[4].Value = "0";
                     productos.Rows[productos.Rows.Count - 1].Cells[5].Value = oProductos.precioVenta.ToString("N");
                     productos.Rows[productos.Rows.Count - 1].Cells[6].Value = oProductos.idProducto.ToString();
-                    productos.Rows[productos.Rows.Count - 1].Cells[1].Selected = true;
+                    productos.CurrentCell = productos.Rows[productos.Rows.Count - 1].Cells[1];
                     // Zero or negative stock only warns; the row is still added.
                     if (oProductos.existencia <= 0)
                     {

@@ -510,7 +510,7 @@ namespace SelbeFen.Formularios
             this.logoSucursal.TabIndex = 0;
             this.logoSucursal.DoubleClick += new EventHandler(this.logoSucursal_DoubleClick);
             // lblBanner
-            this.lblBanner.Anchor = AnchorStyles.None;
+            this.lblBanner.Anchor = AnchorStyles.Left | AnchorStyles.Right;
             this.lblBanner.BackColor = Color.Chocolate;
             this.lblBanner.Font = new Font("Microsoft Sans Serif", 20F, FontStyle.Bold);
             this.lblBanner.ForeColor = Color.Yellow;

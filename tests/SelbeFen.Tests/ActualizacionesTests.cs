@@ -55,9 +55,6 @@ namespace SelbeFen.Tests
             Central("PRUEBA-1", 1, Anexar("s"));
             Central("PRUEBA-2", 0, "PRUEBA-script.sql");
             Central("PRUEBA-3", 2, "", "Aviso de prueba central", "'" + hoy + "'");
-            // Already taken by another terminal of the branch: the central server still lists it, it doesn't run here.
-            Central("PRUEBA-4", 1, Anexar("x"));
-            Sql(new Query(), "insert into accionesSistema(idAccion,accion,estatus,tipo,fecha) values('PRUEBA-4','',2,1,'" + hoy + "')");
 
             frmPuntoDeVenta v = Gui.Iniciar("admin");
 

@@ -18,14 +18,13 @@ namespace SelbeFen.Tests
         Form Ventana(Type tipo) { Form f = null; Gui.Ejecutar(() => f = v.OwnedForms.FirstOrDefault(x => x.GetType() == tipo && x.Visible)); return f; }
         void Escanear(string codigo)
         {
-            Gui.Ejecutar(() => C<TextBox>(v, "txtCodigo").Text = codigo);
+            Gui.Ejecutar(() => { C<TextBox>(v, "txtCodigo").Focus(); C<TextBox>(v, "txtCodigo").Text = codigo; });
             Gui.Invocar(v, "txtCodigo_KeyDown", null, new KeyEventArgs(Keys.Enter));
         }
         void GuardarTicket(string codigo)
         {
             Escanear(codigo);
-            Gui.Invocar(v, "calcularTotales");
-            Gui.Ejecutar(() => C<TextBox>(v, "txtAtiende").Text = "PEDRO");
+            Gui.Ejecutar(() => { C<TextBox>(v, "txtAtiende").Text = "PEDRO"; C<TextBox>(v, "txtAtiende").Focus(); });
             Clic(v, "button1_Click");
             Assert.Equal("Impreso", Texto(v, "lblEstatusTicket"));
         }

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using SelbeFen.Clases;
@@ -21,23 +20,20 @@ namespace SelbeFen.Tests
         double Numero(string control) { return double.Parse(Texto(control)); }
         void Tecla(string caja, string texto, string manejador)
         {
-            Gui.Ejecutar(() => { C<Control>(caja).Text = texto; Gui.Invocar(v, manejador, null, new KeyEventArgs(Keys.Enter)); });
+            Gui.Ejecutar(() => { C<Control>(caja).Focus(); C<Control>(caja).Text = texto; Gui.Invocar(v, manejador, null, new KeyEventArgs(Keys.Enter)); });
         }
         void Escanear(string codigo) { Tecla("txtCodigo", codigo, "txtCodigo_KeyDown"); }
         void Clic(string manejador) { Gui.Invocar(v, manejador, null, EventArgs.Empty); }
         int Filas() { int n = 0; Gui.Ejecutar(() => n = C<DataGridView>("productos").Rows.Count); return n; }
 
-        void Cantidad(int fila, string cantidad)
+        void Cantidad(string cantidad)
         {
-            Gui.Ejecutar(() =>
-            {
-                DataGridView g = C<DataGridView>("productos");
-                var e = (DataGridViewCellValidatingEventArgs)Activator.CreateInstance(typeof(DataGridViewCellValidatingEventArgs),
-                    BindingFlags.Instance | BindingFlags.NonPublic, null, new object[] { 1, fila, cantidad }, null);
-                Gui.Invocar(v, "productos_CellValidating", g, e);
-                g.Rows[fila].Cells[1].Value = cantidad;
-            });
+            DataGridView g = C<DataGridView>("productos");
+            Gui.Ejecutar(() => g.EditingControl.Text = cantidad);
+            Gui.Invocar(g, "ProcessDialogKey", Keys.Enter);
         }
+
+        void Atiende(string nombre) { Gui.Ejecutar(() => { C<TextBox>("txtAtiende").Text = nombre; C<TextBox>("txtAtiende").Focus(); }); }
 
         void Descuento(string radio, string valor)
         {
@@ -51,8 +47,8 @@ namespace SelbeFen.Tests
 
         int Vender(string codigo, string atiende = "PEDRO")
         {
-            if (codigo != null) { Escanear(codigo); Cantidad(Filas() - 1, "1"); }
-            Gui.Ejecutar(() => C<TextBox>("txtAtiende").Text = atiende);
+            if (codigo != null) Escanear(codigo);
+            Atiende(atiende);
             Clic("button1_Click");
             return int.Parse(Texto("lblTicket"));
         }
@@ -90,10 +86,12 @@ namespace SelbeFen.Tests
         {
             Abrir("admin");
             Escanear("7501000000011");
-            Cantidad(0, "4");
+            Cantidad("4");
             Assert.Equal(10.0, double.Parse(Gui.Campo<DataGridView>(v, "productos").Rows[0].Cells[5].Value.ToString()));
+            Assert.Equal(10.0, Numero("txtTotal"));
+            Gui.Ejecutar(() => Assert.True(C<TextBox>("txtCodigo").Focused));
             Escanear("MAR016");
-            Cantidad(1, "1");
+            Atiende("PEDRO");
             Assert.Equal(195.0, Numero("txtTotal"));
             Assert.Equal(168.10, Numero("txtSubtotal"));
             Assert.Equal(26.90, Numero("txtIva"));
@@ -154,7 +152,7 @@ namespace SelbeFen.Tests
             double antes = Existencia(3);
             int pdfs = Pdfs();
             Escanear("CEM050");
-            Cantidad(0, "2");
+            Cantidad("2");
             int ticket = Vender(null);
             Assert.True(ticket > 0);
             Assert.Equal("Impreso", Texto("lblEstatusTicket"));
