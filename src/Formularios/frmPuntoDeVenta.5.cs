@@ -586,8 +586,7 @@ namespace SelbeFen.Formularios
             tt = new ToolTip();
             tt.InitialDelay = 0;
             tt.IsBalloon = true;
-            // The first call shows the balloon for only 5 ms. The second call shows it at the
-            // cursor for 5000 ms, which is 5 seconds.
+            // The balloon shows at the cursor for 5000 ms, which is 5 seconds.
             tt.Show(mensaje, this, new System.Drawing.Point(System.Windows.Forms.Cursor.Position.X, System.Windows.Forms.Cursor.Position.Y), 5000);            
         }
 
