@@ -44,6 +44,14 @@ CREATE TABLE notificaciones (
 );
 
 DELIMITER $$
+-- suma las lineas del envio a la existencia de la sucursal
+CREATE OR REPLACE PROCEDURE sumarEnvioAExistencias(p_idPedido INT, p_idSucursal INT)
+BEGIN
+  INSERT INTO existencias (idProducto, idSucursal, existencia)
+    SELECT idProducto, p_idSucursal, cantidad FROM enviosDetalle WHERE idPedido = p_idPedido
+  ON DUPLICATE KEY UPDATE existencia = existencia + VALUES(existencia);
+END$$
+
 
 -- 1 envios de la sucursal en el rango, 2 lineas de un envio, 3 registrar la recepcion en la sucursal destino
 CREATE OR REPLACE PROCEDURE operacionesEnvios(p_opcion INT, p_idPedido INT, p_idSucursal INT,
@@ -70,9 +78,7 @@ BEGIN
            observacionesRecibe = p_observaciones
     WHERE idPedido = p_idPedido AND idSucursalDestino = p_idSucursal AND estatusEnvio NOT IN (5, 6);
     IF ROW_COUNT() = 1 THEN
-      INSERT INTO existencias (idProducto, idSucursal, existencia)
-        SELECT idProducto, p_idSucursal, cantidad FROM enviosDetalle WHERE idPedido = p_idPedido
-      ON DUPLICATE KEY UPDATE existencia = existencia + VALUES(existencia);
+      CALL sumarEnvioAExistencias(p_idPedido, p_idSucursal);
       SELECT 0 AS resultado;
     ELSE
       SELECT 1 AS resultado;
@@ -88,9 +94,7 @@ BEGIN
     WHERE idPedido = p_idPedido AND idSucursalOrigen = p_idSucursal AND idSucursalDestino = p_idCliente
       AND estatusEnvio = 6 AND fechaRecepcion IS NULL AND inventarioRegresado = 0;
     IF ROW_COUNT() = 1 THEN
-      INSERT INTO existencias (idProducto, idSucursal, existencia)
-        SELECT idProducto, p_idSucursal, cantidad FROM enviosDetalle WHERE idPedido = p_idPedido
-      ON DUPLICATE KEY UPDATE existencia = existencia + VALUES(existencia);
+      CALL sumarEnvioAExistencias(p_idPedido, p_idSucursal);
       SELECT 0 AS resultado;
     ELSE
       SELECT 1 AS resultado;
