@@ -4,7 +4,7 @@ set -e
 cd "$(dirname "$0")"
 export DEBIAN_FRONTEND=noninteractive
 
-paquetes="mono-devel libgdiplus xvfb mariadb-server cups printer-driver-cups-pdf poppler-utils imagemagick"
+paquetes="mono-devel libgdiplus xvfb mariadb-server cups printer-driver-cups-pdf poppler-utils"
 faltan=$(for p in $paquetes; do dpkg-query -W -f='${Status}\n' "$p" 2>/dev/null | grep -q '^install ok installed' || echo "$p"; done)
 if [ -n "$faltan" ]; then
     apt-get update -qq

@@ -36,7 +36,6 @@ namespace SelbeFen.Formularios
                 DataRow usuario = q.Resultado.Rows[0];
                 Globales.Usuario = int.Parse(usuario["idUsuario"].ToString());
                 Globales.nombreUsuario = usuario["nombre"].ToString();
-                Globales.nivelUsuario = int.Parse(usuario["nivel"].ToString());
                 Globales.recibirPedidos = int.Parse(usuario["recibirPedidos"].ToString());
 
                 Globales.permisosUsuario.Clear();

@@ -768,6 +768,7 @@ namespace SelbeFen.Formularios
 
         private void cambiarEstatus(int estatus)
         {
+            this.estatus = estatus;
             // Codes 1, 2, 3 and 10 are handled. Any other code leaves the label and the button as
             // they were.
             switch(estatus)

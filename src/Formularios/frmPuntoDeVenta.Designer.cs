@@ -257,9 +257,11 @@ namespace SelbeFen.Formularios
             this.nuevaVentaToolStripMenuItem.Click += new EventHandler(this.nuevaVentaToolStripMenuItem_Click);
             this.cancelarToolStripMenuItem.Text = "Ca&ncelar venta";
             this.cancelarToolStripMenuItem.Click += new EventHandler(this.cancelarToolStripMenuItem_Click);
+            this.nuevoPedidoToolStripMenuItem.Enabled = false;
             this.nuevoPedidoToolStripMenuItem.Tag = "11";
             this.nuevoPedidoToolStripMenuItem.Text = "Nuevo &pedido";
             this.nuevoPedidoToolStripMenuItem.Click += new EventHandler(this.nuevoPedidoToolStripMenuItem_Click);
+            this.nuevaFacturaToolStripMenuItem.Enabled = false;
             this.nuevaFacturaToolStripMenuItem.Tag = "12";
             this.nuevaFacturaToolStripMenuItem.Text = "Nuevo &crédito";
             this.nuevaFacturaToolStripMenuItem.Click += new EventHandler(this.nuevaFacturaToolStripMenuItem_Click);
@@ -294,9 +296,11 @@ namespace SelbeFen.Formularios
             this.municipiosToolStripMenuItem,
             this.coloniasToolStripMenuItem});
             this.catalogosToolStripMenuItem.Text = "&Catálogos";
+            this.clientesToolStripMenuItem.Enabled = false;
             this.clientesToolStripMenuItem.Tag = "21";
             this.clientesToolStripMenuItem.Text = "&Clientes";
             this.clientesToolStripMenuItem.Click += new EventHandler(this.clientesToolStripMenuItem_Click);
+            this.productosToolStripMenuItem.Enabled = false;
             this.productosToolStripMenuItem.Tag = "22";
             this.productosToolStripMenuItem.Text = "&Productos";
             this.productosToolStripMenuItem.Click += new EventHandler(this.productosToolStripMenuItem_Click);
@@ -304,6 +308,7 @@ namespace SelbeFen.Formularios
             this.lineasToolStripMenuItem.Click += new EventHandler(this.lineasToolStripMenuItem_Click);
             this.marcasToolStripMenuItem.Text = "&Marcas";
             this.marcasToolStripMenuItem.Click += new EventHandler(this.marcasToolStripMenuItem_Click);
+            this.provedoresToolStripMenuItem.Enabled = false;
             this.provedoresToolStripMenuItem.Tag = "25";
             this.provedoresToolStripMenuItem.Text = "P&roveedores";
             this.provedoresToolStripMenuItem.Click += new EventHandler(this.provedoresToolStripMenuItem_Click);
@@ -328,6 +333,7 @@ namespace SelbeFen.Formularios
             this.financieroToolStripMenuItem.Text = "&Financiero";
             this.pagosYLiquidacionesToolStripMenuItem.Text = "&Pagos y liquidaciones";
             this.pagosYLiquidacionesToolStripMenuItem.Click += new EventHandler(this.pagosYLiquidacionesToolStripMenuItem_Click);
+            this.créditosToolStripMenuItem.Enabled = false;
             this.créditosToolStripMenuItem.Tag = "12";
             this.créditosToolStripMenuItem.Text = "Estado de cuenta de &créditos";
             this.créditosToolStripMenuItem.Click += new EventHandler(this.créditosToolStripMenuItem_Click);

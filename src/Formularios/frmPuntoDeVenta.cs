@@ -305,8 +305,8 @@ namespace SelbeFen.Formularios
             if (codigoBarra.Trim().Length == 0)
                 return;
 
-            txtCodigo.Text = codigoBarra;
             txtCodigo.Focus();
+            txtCodigo.Text = codigoBarra;
 
             txtCodigo_KeyDown(txtCodigo, new KeyEventArgs(Keys.Return));
             

@@ -21,7 +21,6 @@ namespace SelbeFen.Modulos
         public static string nombreUsuario = "";
         public static List<string> permisosUsuario = new List<string>();
         public static int recibirPedidos = 0;
-        public static int nivelUsuario = 0;
         public static int Sucursal = int.Parse(ConfigurationManager.AppSettings["sucursal"].ToString());
         #endregion
 

@@ -126,8 +126,12 @@ namespace SelbeFen.Tests
             DataGridView g = C<DataGridView>(f, "dgvProductos");
             Gui.Ejecutar(() => Assert.Equal("MAR016", g.Rows.Cast<DataGridViewRow>().Single().Cells[0].Value));
             Gui.Invocar(f, "dgvProductos_CellDoubleClick", null, new DataGridViewCellEventArgs(0, 0));
+            // The first add leaves the quantity cell in edit mode; the second must still be added.
+            Gui.Ejecutar(() => C<TextBox>(f, "txtBuscar").Text = "TOR");
+            Gui.Invocar(f, "txtBuscar_KeyDown", null, new KeyEventArgs(Keys.Enter));
+            Gui.Invocar(f, "btnAgregar_Click", null, EventArgs.Empty);
             DataGridView venta = C<DataGridView>(v, "productos");
-            Gui.Ejecutar(() => Assert.Equal("MAR016", venta.Rows.Cast<DataGridViewRow>().Single().Cells[0].Value));
+            Gui.Ejecutar(() => Assert.Equal(new object[] { "MAR016", "TOR014" }, venta.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value)));
         }
 
         [Fact]

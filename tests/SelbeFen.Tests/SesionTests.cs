@@ -47,7 +47,6 @@ namespace SelbeFen.Tests
             v = Gui.Iniciar("admin");
             Assert.Equal(1, Globales.Usuario);
             Assert.Equal("Administrador", Globales.nombreUsuario);
-            Assert.Equal(2, Globales.nivelUsuario);
             Assert.Equal(1, Globales.recibirPedidos);
             Assert.Equal(9, Globales.permisosUsuario.Count);
             Sesion(true);
@@ -70,7 +69,6 @@ namespace SelbeFen.Tests
             Gui.Responder<frmAcceso>(f => Entrar(f, "cajero", "cajero"));
             Clic("iniciarSesiónToolStripMenuItem_Click");
             Assert.Equal(2, Globales.Usuario);
-            Assert.Equal(0, Globales.nivelUsuario);
             Assert.Empty(Globales.permisosUsuario);
             Sesion(false);
         }
@@ -85,6 +83,7 @@ namespace SelbeFen.Tests
             Assert.False(Globales.Logueado);
             Assert.Equal(new[] { "Usuario o contraseña incorrectos." }, Gui.Mensajes);
             Gui.Ejecutar(() => Assert.False(C<Control>("principal").Enabled));
+            Gui.Ejecutar(() => Assert.All(v.MainMenuStrip.Items.OfType<ToolStripMenuItem>().SelectMany(m => m.DropDownItems.OfType<ToolStripItem>()).Where(m => m.Tag != null), m => Assert.False(m.Enabled)));
 
             Clic("lblNombreUsuario_Click");
             Assert.False(Globales.Logueado);

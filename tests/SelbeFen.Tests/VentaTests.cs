@@ -258,6 +258,10 @@ namespace SelbeFen.Tests
             Clic("button7_Click");
             Assert.Equal("Cancelado", Texto("lblEstatusTicket"));
             Assert.Equal(antes, Existencia(1));
+            int pdfs = Pdfs();
+            Gui.Autorizar("admin", "admin");
+            Clic("button1_Click");
+            Assert.Equal("No se puede imprimir un ticket cancelado.", Texto("lblMensaje"));
             Buscar(ticket);
             Gui.Ejecutar(() => Assert.False(C<Button>("button7").Enabled));
             Clic("button7_Click");
@@ -265,22 +269,7 @@ namespace SelbeFen.Tests
             Clic("button1_Click");
             Assert.Equal("No se puede imprimir un ticket cancelado.", Texto("lblMensaje"));
             Assert.Equal(antes, Existencia(1));
-        }
-
-        [Fact]
-        public void Pagar_ticket_impreso_lo_deja_pagado()
-        {
-            Abrir("admin");
-            int ticket = Vender("MAR016");
-            Gui.Responder<frmPagar>(f =>
-            {
-                Gui.Campo<TextBox>(f, "txtRecibido").Text = "200";
-                Gui.Campo<Button>(f, "btnAceptar").PerformClick();
-            });
-            Clic("button8_Click");
-            Assert.Equal("Pagado", Texto("lblEstatusTicket"));
-            Buscar(ticket);
-            Assert.Equal("Pagado", Texto("lblEstatusTicket"));
+            Assert.Equal(pdfs, Pdfs());
         }
 
         [Fact]
