@@ -37,11 +37,10 @@ namespace SelbeFen.Clases
             using (Query query = new Query()) {
                 try
                 {
-                    if ((query.EjecutarAccion("operacionesClientes", strParametros) == 0) && (query.Registros > 0))
+                    if (((num = query.EjecutarAccion("operacionesClientes", strParametros)) == 0) && (query.Registros > 0))
                     {
                         this.tablaClientes = query.Resultado.Copy();
                     }
-                    num = 0;
                 }
                 catch
                 {

@@ -160,12 +160,13 @@ namespace SelbeFen.Clases
         #region BUSCAR USO INTERNO
 
         /// <summary>
-        /// Loads the record whose id is already set in idUsoInterno. Returns 0 and fills the fields
+        /// Loads the record whose id and branch are already set in idUsoInterno and idSucursal, since
+        /// each branch numbers its own records. Returns 0 and fills the fields
         /// only when a row is found, and -1 otherwise.
         /// </summary>
         public int buscarUsoInterno()
         {
-            string consulta = String.Format("select * from usointerno where idUsoInterno={0};", idUsoInterno);
+            string consulta = String.Format("select * from usointerno where idUsoInterno={0} and idSucursal={1};", idUsoInterno, idSucursal);
             using (Query procesar = new Query())
             {
                 if (procesar.EjecutarSelect(consulta) == 0 && procesar.Registros > 0)
@@ -196,7 +197,7 @@ namespace SelbeFen.Clases
             List<ListaProductosUsoInterno> lista = new List<ListaProductosUsoInterno>();
             using (Query procesar = new Query())
             {
-                if (procesar.EjecutarSelect(String.Format(consultaProductosUsoInterno(), idUsoInterno)) == 0)
+                if (procesar.EjecutarSelect(String.Format(consultaProductosUsoInterno(), idUsoInterno, idSucursal)) == 0)
                 {
                     if (procesar.Registros > 0)
                     {
@@ -230,7 +231,7 @@ namespace SelbeFen.Clases
             query.Append("from productosusointerno A ");
             // The inner join leaves out any line whose product has no row in productos.
             query.Append("inner join productos B on (A.idProducto=B.idProducto) ");
-            query.Append("where idUsoInterno={0}; ");
+            query.Append("where idUsoInterno={0} and A.idSucursal={1}; ");
             return query.ToString();
         }
         #endregion

@@ -155,6 +155,7 @@ namespace SelbeFen.Formularios
                         && !Modulos.Globales.estatusParametro(17))
                     {
                         Modulos.Globales.establecerMensaje(lblMensaje, "El producto no esta disponible en esta sucursal.", txtCodigo);
+                        error = 1;
                         return;
                     }
 
@@ -188,9 +189,10 @@ namespace SelbeFen.Formularios
                 else
                 {
                     Modulos.Globales.establecerMensaje(lblMensaje, "El producto no se Encontró.", txtCodigo);
+                    error = 1;
                 }
             }
-            catch { }
+            catch { error = 1; }
         }
 
         private void txtCodigo_KeyDown(object sender, KeyEventArgs e)
@@ -460,6 +462,7 @@ namespace SelbeFen.Formularios
                     else
                     {
                         Modulos.Globales.establecerMensaje(lblMensaje, "No se pudo guardar la Venta.");
+                        lblTicket.Text = "0";
                     }
                 }
                 else

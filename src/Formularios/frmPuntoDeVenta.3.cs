@@ -249,6 +249,11 @@ namespace SelbeFen.Formularios
                     break;
                 }
             }
+            if (printer == null)
+            {
+                Globales.establecerMensaje(lblMensaje, "No se encontró impresora para los Tickets. Favor de Verificar.");
+                return;
+            }
 
             // The font size is reset before each block, because the Printer object keeps the last
             // size set for all later text.
@@ -313,6 +318,11 @@ namespace SelbeFen.Formularios
                     printer = pcol[i];
                     break;
                 }
+            }
+            if (printer == null)
+            {
+                Globales.establecerMensaje(lblMensaje, "No se encontró impresora para los Tickets. Favor de Verificar.");
+                return;
             }
 
             printer.FontName = "Verdana";
@@ -417,6 +427,7 @@ namespace SelbeFen.Formularios
                 printer.Print("                                   Suc. Matriz Centro");
                 printer.FontSize = 8;
                 printer.EndDoc();
+                image.Dispose();
                 numeroImpresiones--;
             }
         }

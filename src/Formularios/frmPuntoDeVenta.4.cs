@@ -389,9 +389,8 @@ namespace SelbeFen.Formularios
                                        item["idSucursalOrigen"].ToString(), item["idUsuarioDestino"].ToString(), item["idSucursalDestino"].ToString(),
                                        item["tipo"].ToString(), item["pagado"].ToString(), item["usuario"].ToString(), item["observaciones"].ToString() };
 
-                        // estatusEnvio is a form field, so after the loop it holds the status of
-                        // the last row read. The double-click handlers pass that value, not the
-                        // status of the clicked row.
+                        // Each item keeps the status of its own row in Tag, which the double-click
+                        // handlers pass on.
                         estatusEnvio = int.Parse(item["estatusEnvio"].ToString());
                         if (estatusEnvio == 1) estatusColor = Color.SkyBlue;
                         if (estatusEnvio == 2) estatusColor = Color.Red;
@@ -401,7 +400,7 @@ namespace SelbeFen.Formularios
                         if (estatusEnvio == 6) estatusColor = Color.Purple;
                         if (estatusEnvio == 7) estatusColor = Color.DarkKhaki;
 
-                        items.Add(new ListViewItem(row, "aborted_anime", Color.Black, estatusColor, lstPedidos.Font));
+                        items.Add(new ListViewItem(row, "aborted_anime", Color.Black, estatusColor, lstPedidos.Font) { Tag = estatusEnvio });
 
                         newPedidoEnviado = new pedidosEnviados();
                         newPedidoEnviado.fecha = item["fecha"].ToString();
@@ -460,7 +459,7 @@ namespace SelbeFen.Formularios
                         }
                         if (estatusEnvio == 7) estatusColor = Color.DarkKhaki;
 
-                        items2.Add(new ListViewItem(row, "aborted_anime", Color.Black, estatusColor, lstPedidos.Font));
+                        items2.Add(new ListViewItem(row, "aborted_anime", Color.Black, estatusColor, lstPedidos.Font) { Tag = estatusEnvio });
 
                         cont2++;
                     }
@@ -502,13 +501,15 @@ namespace SelbeFen.Formularios
             // result shows zero and turns it green.
             if (oNotificacion.ObtenerNotificaciones() == 0)
             {
-                lblNotificaciones.Text = "Notificaciones (" + Globales.listaNotificaciones.Count().ToString() + ")";
+                delegados.modificarControles(Globales.OpcionesModificarControles.CAMBIAR_TEXTO_ELEMENTO_BARRA_ESTADO,
+                    "Notificaciones (" + Globales.listaNotificaciones.Count().ToString() + ")", null, statusStrip1, lblNotificaciones, true, null);
                 delegados.modificarControles(
                     Globales.OpcionesModificarControles.CAMBIAR_COLOR_ELEMENTO_BARRA_ESTADO, statusStrip1, Color.FromArgb(255, 128, 128), 7);
             }
             else
             {
-                lblNotificaciones.Text = "Notificaciones (0)";
+                delegados.modificarControles(Globales.OpcionesModificarControles.CAMBIAR_TEXTO_ELEMENTO_BARRA_ESTADO,
+                    "Notificaciones (0)", null, statusStrip1, lblNotificaciones, true, null);
                 delegados.modificarControles(
                     Globales.OpcionesModificarControles.CAMBIAR_COLOR_ELEMENTO_BARRA_ESTADO, statusStrip1, Color.FromArgb(0, 192, 0), 7);
             }
@@ -527,7 +528,7 @@ namespace SelbeFen.Formularios
                 enviar.Inicializar(lstPedidos.SelectedItems[0].Text, "", "", "", 3,
                     int.Parse(lstPedidos.SelectedItems[0].SubItems[2].Text), int.Parse(lstPedidos.SelectedItems[0].SubItems[3].Text),
                     int.Parse(lstPedidos.SelectedItems[0].SubItems[4].Text), int.Parse(lstPedidos.SelectedItems[0].SubItems[5].Text),
-                    lstPedidos.SelectedItems[0].SubItems[6].Text, estatusEnvio);
+                    lstPedidos.SelectedItems[0].SubItems[6].Text, (int)lstPedidos.SelectedItems[0].Tag);
             }
             Cursor.Current = Cursors.Default;
         }
@@ -544,6 +545,7 @@ namespace SelbeFen.Formularios
             // refreshes at once.
             delegados.asyncrona = delegados.llamadaBuscaRecepcionPedidos.BeginInvoke(new AsyncCallback((res) =>
             {
+                Globales.seActualizanPedidos = false;
                 delegados.modificarControles(
                    Globales.OpcionesModificarControles.ACTIVAR_DESACTIVAR, "", null, btnActualizar, null, true, null);
                 delegados.modificarControles(
@@ -558,13 +560,13 @@ namespace SelbeFen.Formularios
 
         private void obteniendoPedidos()
         {
-            // No refresh is done while Globales.seEstaMigrando is set.
-            if (!Globales.seEstaMigrando)
+            // No refresh is done while Globales.seEstaMigrando is set or another refresh still runs;
+            // the search's callback clears Globales.seActualizanPedidos.
+            if (!Globales.seEstaMigrando && !Globales.seActualizanPedidos)
             {
                 Globales.seActualizanPedidos = true;
                 Globales.ocultarMensaje(lblMensaje);
                 buscaPedidosEnviadosRecibidos();
-                Globales.seActualizanPedidos = false;
             }
         }
 
@@ -582,7 +584,7 @@ namespace SelbeFen.Formularios
                 enviar.Inicializar(lstEnvios.SelectedItems[0].Text, "", "", "", 3,
                     int.Parse(lstEnvios.SelectedItems[0].SubItems[2].Text), int.Parse(lstEnvios.SelectedItems[0].SubItems[3].Text),
                     int.Parse(lstEnvios.SelectedItems[0].SubItems[4].Text), int.Parse(lstEnvios.SelectedItems[0].SubItems[5].Text),
-                    lstEnvios.SelectedItems[0].SubItems[6].Text, estatusEnvio);
+                    lstEnvios.SelectedItems[0].SubItems[6].Text, (int)lstEnvios.SelectedItems[0].Tag);
             }
             Cursor.Current = Cursors.Default;
         }

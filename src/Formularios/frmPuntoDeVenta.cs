@@ -345,6 +345,7 @@ namespace SelbeFen.Formularios
             frmAcceso a = new frmAcceso();
             a.Opener = this;
             a.ShowDialog(this);
+            a.Dispose();
 
             if (Globales.Logueado == false)
             {

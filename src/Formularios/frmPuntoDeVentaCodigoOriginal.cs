@@ -210,6 +210,10 @@ namespace SelbeFen.Formularios
             size = graphics.MeasureString(texto.ToString(), font);
             graphics.DrawString(texto, font, solidBrush, (textWidth - size.Width) / 2, valorInicial);
             valorInicial += separacion;
+            fontTitulo.Dispose();
+            font.Dispose();
+            fontEstatus.Dispose();
+            solidBrush.Dispose();
         }
 
         /// <summary>

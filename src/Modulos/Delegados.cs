@@ -27,6 +27,9 @@ namespace SelbeFen.Modulos
                     case Globales.OpcionesModificarControles.MOSTRAR_OCULTAR:
                         control.Visible = activo;
                         break;
+                    case Globales.OpcionesModificarControles.CAMBIAR_TEXTO_ELEMENTO_BARRA_ESTADO:
+                        ((ToolStripItem)elemento).Text = texto;
+                        break;
                 }
             });
         }

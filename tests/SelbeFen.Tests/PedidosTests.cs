@@ -174,7 +174,9 @@ namespace SelbeFen.Tests
             Abrir();
             ToolStripStatusLabel etiqueta = C<ToolStripStatusLabel>("lblNotificaciones");
 
-            Refrescar("2021-04-01", "2021-04-30");
+            Control.CheckForIllegalCrossThreadCalls = true;
+            try { Refrescar("2021-04-01", "2021-04-30"); }
+            finally { Control.CheckForIllegalCrossThreadCalls = false; }
             Assert.Equal("Notificaciones (2)", etiqueta.Text);
             Assert.Equal(Color.FromArgb(255, 128, 128), etiqueta.BackColor);
             int filas = 0;

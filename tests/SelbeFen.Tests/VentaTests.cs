@@ -143,6 +143,11 @@ namespace SelbeFen.Tests
             Assert.StartsWith("El porcentaje de descuento excede", Texto("lblMensaje"));
             Assert.Equal(1, Filas());
             Assert.Equal(185.0, Numero("txtTotal"));
+            Consulta("update existencias set disponibilidad=1 where idProducto=5 and idSucursal=1");
+            try { Descuento("radioButton4", "10"); }
+            finally { Consulta("update existencias set disponibilidad=0 where idProducto=5 and idSucursal=1"); }
+            Assert.Equal("El producto no esta disponible en esta sucursal.", Texto("lblMensaje"));
+            Assert.Equal(185.0, Numero("txtTotal"));
         }
 
         [Fact]
@@ -153,6 +158,10 @@ namespace SelbeFen.Tests
             int pdfs = Pdfs();
             Escanear("CEM050");
             Cantidad("2");
+            Consulta("create trigger prueba before insert on ventas for each row signal sqlstate '45000'");
+            try { Assert.Equal(0, Vender(null)); }
+            finally { Consulta("drop trigger prueba"); }
+            Assert.Equal("No se pudo guardar la Venta.", Texto("lblMensaje"));
             int ticket = Vender(null);
             Assert.True(ticket > 0);
             Assert.Equal("Impreso", Texto("lblEstatusTicket"));
