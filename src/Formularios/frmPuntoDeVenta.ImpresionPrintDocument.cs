@@ -20,8 +20,6 @@ namespace SelbeFen.Formularios
             PrintDocument pd = new PrintDocument();
 
             int tamanioTicket = 280;
-            int tamanioFuente = 350;
-            int filas = productos.Rows.Count == 1 ? 65 : productos.Rows.Count * 60;
 
             // PaperSize takes hundredths of an inch, so this is 2.8 in wide and 300 in long. The
             // handler never sets HasMorePages, so the whole ticket must fit on this one very tall
@@ -50,10 +48,7 @@ namespace SelbeFen.Formularios
             int tamanioTicket = 280;
             float widthIconoLogo = 180;
             float heightIconoLogo = 45;
-            float imprimirWidth = 270;
-            float imprimirHeight = 550;
 
-            float tamanioFuenteTitulo = 12;
             float tamanioFuenteTexto = 7;
             float tamanioFuenteTextoStatus = 11;
             int y = 5;
@@ -72,58 +67,57 @@ namespace SelbeFen.Formularios
                     graphics.DrawImage(Properties.Resources.logoTriunfo, 50, 7, widthIconoLogo, heightIconoLogo);
                     break;
             }
-            Font fontTitulo = new Font("Verdana", tamanioFuenteTitulo, FontStyle.Bold);
             Font font = new Font("Verdana", tamanioFuenteTexto, FontStyle.Regular);
             Font fontEstatus = new Font("Verdana", tamanioFuenteTextoStatus, FontStyle.Regular);
             SolidBrush solidBrush = new SolidBrush(Color.Black);
 
             texto = ConfigurationManager.AppSettings["textoImpresionTitulo"].ToString();
-            SizeF size = graphics.MeasureString(texto.ToString(), font);
+            SizeF size = graphics.MeasureString(texto, font);
             // Centers the text on the 280-wide ticket. For example, text measuring 180 wide starts
             // at x = 50.
             graphics.DrawString(texto, font, solidBrush, (textWidth - size.Width) / 2, 60);
             texto = ConfigurationManager.AppSettings["textoImpresionRfc"].ToString();
-            size = graphics.MeasureString(texto.ToString(), font);
+            size = graphics.MeasureString(texto, font);
             graphics.DrawString(texto, font, solidBrush, (textWidth - size.Width) / 2, valorInicial);
             valorInicial += separacion;
             texto = ConfigurationManager.AppSettings["textoImpresionCalleNumero"].ToString();
-            size = graphics.MeasureString(texto.ToString(), font);
+            size = graphics.MeasureString(texto, font);
             graphics.DrawString(texto, font, solidBrush, (textWidth - size.Width) / 2, valorInicial);
             valorInicial += separacion;
             texto = ConfigurationManager.AppSettings["textoImpresionColoniaCp"].ToString();
-            size = graphics.MeasureString(texto.ToString(), font);
+            size = graphics.MeasureString(texto, font);
             graphics.DrawString(texto, font, solidBrush, (textWidth - size.Width) / 2, valorInicial);
             valorInicial += separacion;
             texto = ConfigurationManager.AppSettings["textoImpresionMunicipio"].ToString();
-            size = graphics.MeasureString(texto.ToString(), font);
+            size = graphics.MeasureString(texto, font);
             graphics.DrawString(texto, font, solidBrush, (textWidth - size.Width) / 2, valorInicial);
             valorInicial += separacion;
             texto = ConfigurationManager.AppSettings["textoImpresionTelefonos"].ToString();
-            size = graphics.MeasureString(texto.ToString(), font);
+            size = graphics.MeasureString(texto, font);
             graphics.DrawString(texto, font, solidBrush, (textWidth - size.Width) / 2, valorInicial);
             valorInicial += separacion;
             // An empty fechaTicket prints the form's current date and time. Otherwise fechaTicket
             // must have at least 10 characters: the first 10 are the date and the rest is the
             // time.
             texto = fechaTicket == "" ? lblFecha.Text + "          " + lblHora.Text : fechaTicket.Substring(0, 10) + "          " + fechaTicket.Substring(10);
-            size = graphics.MeasureString(texto.ToString(), font);
+            size = graphics.MeasureString(texto, font);
             graphics.DrawString(texto, font, solidBrush, (textWidth - size.Width) / 2, valorInicial);
             valorInicial += separacion;
             texto = textoEstatus;
-            size = graphics.MeasureString(texto.ToString(), fontEstatus);
+            size = graphics.MeasureString(texto, fontEstatus);
             graphics.DrawString(texto, fontEstatus, solidBrush, (textWidth - size.Width) / 2, valorInicial);
             // Steps down only 8 instead of 15, so the rule sits close under the larger status
             // font.
             valorInicial = valorInicial + separacion - 7;
 
             texto = "________________________________________________________";
-            size = graphics.MeasureString(texto.ToString(), font);
+            size = graphics.MeasureString(texto, font);
             graphics.DrawString(texto, font, solidBrush, (textWidth - size.Width) / 2, valorInicial);
             valorInicial += separacion;
             // lblTicket.Text must parse as an int. It is padded to six digits, so 42 prints as
             // "000042". The label reads "DEVOLUCION" when the return box is checked.
             texto = (devolver.Checked ? "DEVOLUCION #: " : "TICKET #: ") + int.Parse(lblTicket.Text).ToString("000000");
-            size = graphics.MeasureString(texto.ToString(), font);
+            size = graphics.MeasureString(texto, font);
             graphics.DrawString(texto, font, solidBrush, (textWidth - size.Width) / 2, valorInicial);
             valorInicial += separacion;
             // Each row takes 50 units of height (15 + 15 + 20). Every cell read here must be
@@ -154,63 +148,62 @@ namespace SelbeFen.Formularios
             }
 
             texto = "TOTAL: $" + txtTotal.Text;
-            size = graphics.MeasureString(texto.ToString(), fontEstatus);
+            size = graphics.MeasureString(texto, fontEstatus);
             graphics.DrawString(texto, fontEstatus, solidBrush, (textWidth - size.Width) / 2, valorInicial);
             valorInicial += separacion;
 
             texto = "________________________________________________________";
-            size = graphics.MeasureString(texto.ToString(), font);
+            size = graphics.MeasureString(texto, font);
             graphics.DrawString(texto, font, solidBrush, (textWidth - size.Width) / 2, valorInicial);
             valorInicial += separacion;
 
             
             texto = "LO ATENDIÓ: " + txtAtiende.Text.ToUpper();
-            size = graphics.MeasureString(texto.ToString(), font);
+            size = graphics.MeasureString(texto, font);
             graphics.DrawString(texto, font, solidBrush, (textWidth - size.Width) / 2, valorInicial);
             // Steps down only 6, so the closing rule sits close under the cashier line.
             valorInicial = valorInicial + separacion - 9;
 
 
             texto = "________________________________________________________";
-            size = graphics.MeasureString(texto.ToString(), font);
+            size = graphics.MeasureString(texto, font);
             graphics.DrawString(texto, font, solidBrush, (textWidth - size.Width) / 2, valorInicial);
 
             valorInicial = valorInicial + separacion + 2;
             texto = "GRACIAS POR SU PREFERENCIA!";
 
-            size = graphics.MeasureString(texto.ToString(), font);
+            size = graphics.MeasureString(texto, font);
             graphics.DrawString(texto, font, solidBrush, (textWidth - size.Width) / 2, valorInicial);
             valorInicial += separacion;
             // Only branch "1" prints this heading above the online-order URL.
             if(ConfigurationManager.AppSettings["sucursal"].ToString() == "1"){
                 texto = "PEDIDOS EN LINEA";
-                size = graphics.MeasureString(texto.ToString(), font);
+                size = graphics.MeasureString(texto, font);
                 graphics.DrawString(texto, font, solidBrush, (textWidth - size.Width) / 2, valorInicial);
                 valorInicial += separacion;
             }
             texto = ConfigurationManager.AppSettings["textoImpresionUrlPedidoEnLinea"].ToString();
             // A blank or whitespace-only URL is skipped and takes no vertical space.
             if (texto.Trim().Length > 0) { 
-                size = graphics.MeasureString(texto.ToString(), font);
+                size = graphics.MeasureString(texto, font);
                 graphics.DrawString(texto, font, solidBrush, (textWidth - size.Width) / 2, valorInicial);
                 valorInicial += separacion;
             }
 
             texto = "VISITENOS EN FACEBOOK";
-            size = graphics.MeasureString(texto.ToString(), font);
+            size = graphics.MeasureString(texto, font);
             graphics.DrawString(texto, font, solidBrush, (textWidth - size.Width) / 2, valorInicial);
             valorInicial += separacion;
 
             texto = ConfigurationManager.AppSettings["textoImpresionFacebook"].ToString();
-            size = graphics.MeasureString(texto.ToString(), font);
+            size = graphics.MeasureString(texto, font);
             graphics.DrawString(texto, font, solidBrush, (textWidth - size.Width) / 2, valorInicial);
             valorInicial += separacion;
 
             texto = ConfigurationManager.AppSettings["textoImpresionSucursal"].ToString();
-            size = graphics.MeasureString(texto.ToString(), font);
+            size = graphics.MeasureString(texto, font);
             graphics.DrawString(texto, font, solidBrush, (textWidth - size.Width) / 2, valorInicial);
             valorInicial += separacion;
-            fontTitulo.Dispose();
             font.Dispose();
             fontEstatus.Dispose();
             solidBrush.Dispose();

@@ -335,7 +335,7 @@ namespace SelbeFen.Formularios
                 // A very narrow label makes the division give 0, which is not a valid font size,
                 // so the base size is used instead.
                 tamx = (tamx == 0) ? Globales.BASE_TAMANIO_FUENTE_MENSAJES : tamx;
-                lblBanner.Font = new System.Drawing.Font(lblBanner.Font.FontFamily, (float)tamx);
+                lblBanner.Font = new System.Drawing.Font(lblBanner.Font.FontFamily, tamx);
           
         }
 

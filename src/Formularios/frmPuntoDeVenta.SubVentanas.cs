@@ -100,7 +100,7 @@ namespace SelbeFen.Formularios
             if (lblEstatusTicket.Text.IndexOf("ATIPICA") > 0) return;
 
             // Opens the atypical-marking menu at the current cursor position.
-            subMenuAtipica.Show(new System.Drawing.Point(System.Windows.Forms.Cursor.Position.X, System.Windows.Forms.Cursor.Position.Y));
+            subMenuAtipica.Show(System.Windows.Forms.Cursor.Position);
         }
         
 
@@ -284,13 +284,11 @@ namespace SelbeFen.Formularios
                        
             // The data source is attached only after every formula field is filled.
             oReporteVentaDiaria.SetDataSource(ds);
-            CrystalDecisions.Shared.PrintLayoutSettings plSettings = new CrystalDecisions.Shared.PrintLayoutSettings();            
             //Imprimir
             PrinterSettings pSettings = new PrinterSettings();
             // The report goes to whichever printer is configured under the "impresoraPresupuesto"
             // key.
             pSettings.PrinterName = Globales.listaImpresoras["impresoraPresupuesto"];
-            PageSettings aPageSettings = new PageSettings(pSettings);
             PageSettings page = new PageSettings(pSettings);
             page.Margins.Left = 1;
             page.Margins.Top = 0;

@@ -103,7 +103,7 @@ namespace SelbeFen.Formularios
 
         frmEnviar enviar = null;
         reporteRecibidos oReporteVentaDiaria = null; //llevará el control del reporte de productos recibidos
-        ToolTip tt = new ToolTip 	(  	 ); //sirvve para mstrar el texto de los tool tip de los botones
+        ToolTip tt = new ToolTip(); //sirvve para mstrar el texto de los tool tip de los botones
         string textoEstatus = "";
         #endregion
 
@@ -366,10 +366,6 @@ namespace SelbeFen.Formularios
                 lblFecha.Text = DateTime.Now.ToShortDateString();
                 txtCodigo.Focus();
 
-                //obtener las fuentes instaladas en el equipo
-                System.Drawing.Text.InstalledFontCollection fonts = new System.Drawing.Text.InstalledFontCollection();
-                FontFamily[] ff = fonts.Families;
-
                 //habilitar o deshabilitar botones del menu principal
                 toolPedido.Enabled = Globales.permisosUsuario.Contains("11");
                 toolCredito.Enabled = Globales.permisosUsuario.Contains("12");
@@ -479,7 +475,7 @@ namespace SelbeFen.Formularios
         private void frmPuntoDeVenta_Load(object sender, EventArgs e)
         {
             ajustar(ConfigurationManager.AppSettings["sucursal"].ToString());
-            lblBanner.Text = lblBanner.Text = ConfigurationManager.AppSettings["mensaje2"].ToString();
+            lblBanner.Text = ConfigurationManager.AppSettings["mensaje2"].ToString();
             iniciarSesion();
             llenarListaImagenes();
         }
