@@ -33,27 +33,27 @@ namespace SelbeFen.Clases
         public int ObtenerClientes()
         {
             string[] strParametros = new string[] { "10", this.idCliente.ToString(), this.descripcion, this.telefono, this.celular, this.direccion, this.rfcCliente, this.tipoCliente.ToString(), this.referencias, this.recibe, this.idMunicipio.ToString(), this.idColonia.ToString(), this.idCp.ToString(), this.alerta, System.Configuration.ConfigurationManager.AppSettings["sucursal"].ToString().ToUpper(), this.idSegmentoCliente.ToString() };
-            int num = 1;
+            int resultado = 1;
             using (Query query = new Query()) {
                 try
                 {
-                    if (((num = query.EjecutarAccion("operacionesClientes", strParametros)) == 0) && (query.Registros > 0))
+                    if (((resultado = query.EjecutarAccion("operacionesClientes", strParametros)) == 0) && (query.Registros > 0))
                     {
                         this.tablaClientes = query.Resultado.Copy();
                     }
                 }
                 catch
                 {
-                    num = 1;
+                    resultado = 1;
                 }
             }
-            return num;
+            return resultado;
         }
 
         public int BuscarClientes()
         {
             string[] strParametros = new string[] { "1", this.idCliente.ToString(), this.descripcion, this.telefono, this.celular, this.direccion, this.rfcCliente, this.tipoCliente.ToString(), this.referencias, this.recibe, this.idMunicipio.ToString(), this.idColonia.ToString(), this.idCp.ToString(), this.alerta, System.Configuration.ConfigurationManager.AppSettings["sucursal"].ToString().ToUpper(), this.idSegmentoCliente.ToString() };
-            int num = 1;
+            int resultado = 1;
             using (Query query = new Query()) {
                 if ((query.EjecutarAccion("operacionesClientes", strParametros) == 0) && (query.Registros > 0))
                 {
@@ -66,7 +66,6 @@ namespace SelbeFen.Clases
                     this.recibe = query.Resultado.Rows[0]["recibe"].ToString();
                     this.idMunicipio = int.Parse(query.Resultado.Rows[0]["idMunicipio"].ToString());
                     this.idColonia = int.Parse(query.Resultado.Rows[0]["idColonia"].ToString());
-                    this.idColonia = int.Parse(query.Resultado.Rows[0]["idColonia"].ToString());
                     this.idCp = int.Parse(query.Resultado.Rows[0]["idCp"].ToString());
                     this.estatus = int.Parse(query.Resultado.Rows[0]["estatus"].ToString());
                     this.alerta = query.Resultado.Rows[0]["alerta"].ToString();
@@ -75,10 +74,10 @@ namespace SelbeFen.Clases
                     this.sucursalAlta = query.Resultado.Rows[0]["sucursalAlta"].ToString();
                     this.idSegmentoCliente = int.Parse(query.Resultado.Rows[0]["idSegmentoCliente"].ToString());
                     this.idEstado = int.Parse(query.Resultado.Rows[0]["idEstado"].ToString());
-                    num = 0;
+                    resultado = 0;
                 }
             }
-            return num;
+            return resultado;
         }
 
         public int ObtenerReporteClientes()
@@ -94,26 +93,24 @@ namespace SelbeFen.Clases
 
         public int GuardarDatos()
         {
-            bool flag;
-            string str;
-            string[] strArray;
+            bool migrar;
+            string idClienteNuevo;
             string[] strParametros = new string[] { (Modulos.Globales.Accion == 2) ? "0" : "3", this.idCliente.ToString(), this.descripcion, this.telefono, this.celular, this.direccion, this.rfcCliente, this.tipoCliente.ToString(), this.referencias, this.recibe, this.idMunicipio.ToString(), this.idColonia.ToString(), this.idCp.ToString(), this.alerta, System.Configuration.ConfigurationManager.AppSettings["sucursal"].ToString().ToUpper(), this.idSegmentoCliente.ToString() };
             Modulos.Globales.oQuery.Limpiar();
             if ((Modulos.Globales.oQuery.EjecutarAccion("operacionesClientes", strParametros) == 0) && (Modulos.Globales.oQuery.Registros > 0))
             {
                 if (Modulos.Globales.oQuery.Resultado.Rows[0][0].ToString() == "0")
                 {
-                    flag = Modulos.Globales.estatusParametro(3);
-                    strArray = strParametros;
+                    migrar = Modulos.Globales.estatusParametro(3);
                     if (strParametros[0] == "0")
                     {
-                        str = Modulos.Globales.oQuery.Resultado.Rows[0][1].ToString();
+                        idClienteNuevo = Modulos.Globales.oQuery.Resultado.Rows[0][1].ToString();
                     }
                     else
                     {
-                        str = "";
+                        idClienteNuevo = "";
                     }
-                    this.GuardarDatosInternet(strArray, str, flag);
+                    this.GuardarDatosInternet(strParametros, idClienteNuevo, migrar);
                     return 0;
                 }
                 if (Modulos.Globales.oQuery.Resultado.Rows[0][0].ToString() == "1")
@@ -141,7 +138,7 @@ namespace SelbeFen.Clases
 
         public void GuardarDatosInternet(string[] Parametros, string idCliente, bool migrar)
         {
-            string strParametros;
+            string consulta;
             string identificador;
             int tipoAccion = 0;
             string accion = "";
@@ -158,14 +155,14 @@ namespace SelbeFen.Clases
             {
                 this.entreCalles = this.rfcCliente;
                 this.rfcCliente = "";
-                strParametros = string.Format("update \tclientes set descripcion='{0}',celular='{1}',direccion='{2}',tipoCliente='{3}',rfcCliente='{4}',referencias='{5}',recibe='{6}',idMunicipio='{7}',idColonia='{8}',alerta='{9}',entreCalles='{10}',estatusCliente=2 where telefono='{11}';", new object[] { EscaparSql(this.descripcion), EscaparSql(this.celular), EscaparSql(this.direccion), this.tipoCliente, EscaparSql(this.rfcCliente), EscaparSql(this.referencias), EscaparSql(this.recibe), this.idMunicipio, this.idColonia, EscaparSql(this.alerta), EscaparSql(this.entreCalles), EscaparSql(this.telefono) });
-                accion = strParametros;
+                consulta = string.Format("update \tclientes set descripcion='{0}',celular='{1}',direccion='{2}',tipoCliente='{3}',rfcCliente='{4}',referencias='{5}',recibe='{6}',idMunicipio='{7}',idColonia='{8}',alerta='{9}',entreCalles='{10}',estatusCliente=2 where telefono='{11}';", new object[] { EscaparSql(this.descripcion), EscaparSql(this.celular), EscaparSql(this.direccion), this.tipoCliente, EscaparSql(this.rfcCliente), EscaparSql(this.referencias), EscaparSql(this.recibe), this.idMunicipio, this.idColonia, EscaparSql(this.alerta), EscaparSql(this.entreCalles), EscaparSql(this.telefono) });
+                accion = consulta;
                 tipoAccion = 8;
             }
             identificador = string.Format("update movimientosSucursal set estatus=0 where identificador='{0}' and tipoAccion='{1}' and estatus in (1,4); ", EscaparSql(this.telefono), tipoAccion);
-            strParametros = string.Format(identificador.Replace("{", "{{").Replace("}", "}}") + "insert into movimientosSucursal(idAccion,tipoAccion,accion,accionInsertar,idSucursal,fecha,estatus,tipo,migrar,maquina,identificador)values('{0}','{1}','{2}','{3}','{4}','{5}','{6}','{7}','{8}','{9}','{10}');", new object[] { System.DateTime.Now.ToString("yyyyMMddHHmmssff"), tipoAccion, EscaparSql(accion.Replace("'", "´")), EscaparSql(accionInsertar.Replace("'", "´")), EscaparSql(Parametros[14]), System.DateTime.Now.ToString("yyyy-MM-dd"), 1, 0, migrar ? 1 : 0, EscaparSql(Environment.MachineName), EscaparSql(this.telefono) });
+            consulta = string.Format(identificador.Replace("{", "{{").Replace("}", "}}") + "insert into movimientosSucursal(idAccion,tipoAccion,accion,accionInsertar,idSucursal,fecha,estatus,tipo,migrar,maquina,identificador)values('{0}','{1}','{2}','{3}','{4}','{5}','{6}','{7}','{8}','{9}','{10}');", new object[] { System.DateTime.Now.ToString("yyyyMMddHHmmssff"), tipoAccion, EscaparSql(accion.Replace("'", "´")), EscaparSql(accionInsertar.Replace("'", "´")), EscaparSql(Parametros[14]), System.DateTime.Now.ToString("yyyy-MM-dd"), 1, 0, migrar ? 1 : 0, EscaparSql(Environment.MachineName), EscaparSql(this.telefono) });
             Modulos.Globales.oQuery.Limpiar();
-            Modulos.Globales.oQuery.EjecutarSelect(strParametros);
+            Modulos.Globales.oQuery.EjecutarSelect(consulta);
         }
 
         private static string EscaparSql(string valor)

@@ -18,9 +18,9 @@ namespace SelbeFen.Formularios
 
         private void cargarClientes()
         {
-            Cliente lista = new Cliente();
-            lista.ObtenerClientes();
-            dgvClientes.DataSource = lista.tablaClientes;
+            Cliente clientes = new Cliente();
+            clientes.ObtenerClientes();
+            dgvClientes.DataSource = clientes.tablaClientes;
         }
 
         //Un cliente sin id es nuevo: su telefono se puede escribir y no se puede eliminar

@@ -276,9 +276,9 @@ namespace SelbeFen.Formularios
         {
             // lblTicket 0 means the grid was never saved, so clearing it asks for confirmation
             // first.
-            int error = int.Parse(lblTicket.Text);
+            int numeroTicket = int.Parse(lblTicket.Text);
             int total = productos.Rows.Count;
-            if (error == 0 && total > 0)
+            if (numeroTicket == 0 && total > 0)
             {
                 if (MessageBox.Show("Existe informacion sin guardar. ¿Desea continuar? ", this.Text, MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.No)
                 {
@@ -389,7 +389,7 @@ namespace SelbeFen.Formularios
                     return;
                 }
                 //verifica codigo 987654
-                if (productos.Rows.OfType<DataGridViewRow>().Where(x => x.Cells[0].Value.ToString() == "987654").ToArray().Count() > 0)
+                if (productos.Rows.OfType<DataGridViewRow>().Count(x => x.Cells[0].Value.ToString() == "987654") > 0)
                 {
                     autenticar = new frmAuntenticar();
                     if (autenticar.Inicializar(ref idUsuarioCancela, ref oVenta.cadenaInsert, 1) != 0)
@@ -430,8 +430,8 @@ namespace SelbeFen.Formularios
                 oVenta.fechaFin = txtFecha.Value.ToString("yyyy-MM-dd");
 
                 //Revisa que se pueda generar el Ticket.
-                int error = oVenta.ObtenerTicket();
-                if (error > 0)
+                int numeroTicket = oVenta.ObtenerTicket();
+                if (numeroTicket > 0)
                 {
                     lblTicket.Text = oVenta.idTicket.ToString();
                      // Printing reads lblTicket, so it must come after the new number is set
@@ -578,7 +578,7 @@ namespace SelbeFen.Formularios
             foreach (DataGridViewRow row in productos.Rows)
             {
                 tablaTicket.Rows.Add(new object[] { DateTime.Now.ToShortDateString(), DateTime.Now.TimeOfDay.ToString().Substring(0, 8),
-                                          int.Parse(lblTicket.Text).ToString("000000"), txtAtiende.Text.ToString(),
+                                          int.Parse(lblTicket.Text).ToString("000000"), txtAtiende.Text,
                                           row.Cells[0].Value.ToString(), double.Parse(row.Cells[1].Value.ToString()).ToString("N"),
                                           row.Cells[2].Value.ToString(), row.Cells[3].Value.ToString(), row.Cells[5].Value.ToString(),
                                           txtSubtotal.Text, txtIva.Text, txtTotal.Text });
@@ -629,11 +629,11 @@ namespace SelbeFen.Formularios
                 cadena = "insert into ventas(idProducto,cantidad,monto,idTicket,origen,fecha,idSucursal,precioProducto)values";
             // Counts down so the row that brings it to 0 is known to be the last one and gets the
             // closing semicolon. guardarVenta rejects an empty grid before this is reached.
-            int errortmp = productos.Rows.Count;
+            int filasRestantes = productos.Rows.Count;
             foreach (DataGridViewRow row in productos.Rows)
             {
-                errortmp--;
-                if (errortmp == 0)
+                filasRestantes--;
+                if (filasRestantes == 0)
                 {
                     cadena = cadena + "(" + row.Cells[6].Value.ToString() + "," + double.Parse(row.Cells[1].Value.ToString()).ToString() +
                          "," + double.Parse(row.Cells[5].Value.ToString()).ToString() + "," + idTicket.ToString() + ",1,now()," +
@@ -773,7 +773,7 @@ namespace SelbeFen.Formularios
                     productos.Rows[productos.Rows.Count - 1].Cells[2].Value = fila["descripcion"].ToString();
                     // For the 987654 row the unit price shown is the stored amount, because no
                     // product price is kept for it.
-                    productos.Rows[productos.Rows.Count - 1].Cells[3].Value = fila["codigoBarra"].ToString() == "987654" ? double.Parse(fila["monto"].ToString()).ToString("N") : double.Parse(fila["precioProducto"].ToString()).ToString("N"); ;
+                    productos.Rows[productos.Rows.Count - 1].Cells[3].Value = fila["codigoBarra"].ToString() == "987654" ? double.Parse(fila["monto"].ToString()).ToString("N") : double.Parse(fila["precioProducto"].ToString()).ToString("N");
                     productos.Rows[productos.Rows.Count - 1].Cells[4].Value = fila["iva"].ToString();
                     productos.Rows[productos.Rows.Count - 1].Cells[5].Value = double.Parse(fila["monto"].ToString()).ToString("N");
                     productos.Rows[productos.Rows.Count - 1].Cells[6].Value = fila["idProducto"].ToString();
