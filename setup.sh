@@ -20,7 +20,7 @@ for q in EPSON_TM-T20II EPSON_TM-U220 Reportes; do
     lpstat -p "$q" >/dev/null 2>&1 || salida=$(lpadmin -p "$q" -E -v cups-pdf:/ -m "$ppd" 2>&1) || { echo "$salida" >&2; exit 1; }
 done
 
-# Every PDF gets its job number in front, so two tickets with the same title don't overwrite each other.
+# Every PDF gets its job number at the end of its name, so two tickets with the same title don't overwrite each other.
 if ! grep -q '^Label 2' /etc/cups/cups-pdf.conf; then
     sed -i 's/^#*Label .*/Label 2/' /etc/cups/cups-pdf.conf
 fi
