@@ -585,7 +585,7 @@ namespace SelbeFen.Formularios
             tt.InitialDelay = 0;
             tt.IsBalloon = true;
             // The balloon shows at the cursor for 5000 ms, which is 5 seconds.
-            tt.Show(mensaje, this, this.PointToClient(System.Windows.Forms.Cursor.Position), 5000);            
+            tt.Show(mensaje, this, System.Windows.Forms.Cursor.Position, 5000);            
         }
 
         private void productos_CellBeginEdit(object sender, DataGridViewCellCancelEventArgs e)
